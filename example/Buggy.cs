@@ -24,7 +24,6 @@ public static class Buggy {
 		airControl.wheel3 = wheels[2];
 		airControl.wheel4 = wheels[3];
 		GameObject steering = new GameObject();
-		steering.transform.RotateAround(Vector3.Zero, Vector3.UnitY, 90);
 		steering.AddComponent<TurnWheel>().pivotPoint = buggy;
 		scene.Add(steering);
 		Physics.ignored.Clear();

@@ -6,7 +6,7 @@ public class TurnWheel : MonoBehaviour {
 	Vector3 wheelRot = new Vector3(0f, 1f, 0f);
 	// Use this for initialization
 	void Start () {
-		wheelRot = transform.eulerAngles;
+		wheelRot = transform.up;
 	}
 	
 	// Update is called once per frame

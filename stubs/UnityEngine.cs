@@ -83,6 +83,7 @@ namespace UnityEngine {
 					Degrees(MathF.Atan2(2 * (q.X * q.Y + q.W * q.Z), 1 - 2 * (q.X * q.X + q.Z * q.Z))));
 			}
 		}
+		public Vector3 up { get { return Vector3.Transform(Vector3.UnitY, rotation); } }
 		static float Degrees (float radians) {
 			return (MathF.Round(radians * 180 / MathF.PI, 3) + 360) % 360;
 		}

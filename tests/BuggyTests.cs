@@ -5,7 +5,7 @@ public class BuggyTests {
 	[Theory]
 	[InlineData("air Vertical=1", "buggy <10, 0, 0>")]
 	[InlineData("Vertical=1", "buggy <0, 0, 0>")]
-	[InlineData("Horizontal=-1", "wheel <0, 70, 0>")]
+	[InlineData("Horizontal=-1", "wheel <0, 340, 0>")]
 	[InlineData("C\nC", "recentred 2 ignored 9")]
 	[InlineData("air Vertical=1\nR", "buggy <0, 0, 0>")]
 	[InlineData("Escape\nC", "quit")]
