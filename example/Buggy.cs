@@ -8,7 +8,6 @@ public static class Buggy {
 		Collider[] colliders = { buggy.AddComponent<Collider>(), buggy.AddComponent<Collider>() };
 		buggy.AddComponent<Rigidbody>();
 		AirControl airControl = buggy.AddComponent<AirControl>();
-		buggy.AddComponent<OVRDevice>();
 		ResetHMDPosition reset = buggy.AddComponent<ResetHMDPosition>();
 		reset.theBuggy = buggy;
 		List<GameObject> scene = new() { buggy };

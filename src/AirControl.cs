@@ -17,8 +17,8 @@ public class AirControl : MonoBehaviour {
 	void Update () {
 		// Any single grounded wheel disables air control.
 		if(!wheel1.isGrounded&&!wheel2.isGrounded&&!wheel3.isGrounded&&!wheel4.isGrounded){
-			// Torque is in world axes: Vertical spins about world X, Horizontal about world Z.
-			thisBody.AddTorque(new Vector3(Input.GetAxis("Vertical")*airForce,0,Input.GetAxis("Horizontal")*airForce));
+			// Torque is in local axes: Vertical spins about X, Horizontal about Z.
+			thisBody.AddRelativeTorque(new Vector3(Input.GetAxis("Vertical")*airForce,0,Input.GetAxis("Horizontal")*airForce));
 		}
 	}
 }

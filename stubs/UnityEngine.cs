@@ -67,8 +67,8 @@ namespace UnityEngine {
 	}
 
 	public class Rigidbody : Component {
-		public void AddTorque (Vector3 torque) {
-			transform.RotateAround(transform.position, torque, torque.Length());
+		public void AddRelativeTorque (Vector3 torque) {
+			transform.RotateAround(transform.position, Vector3.Transform(torque, transform.rotation), torque.Length());
 		}
 	}
 
